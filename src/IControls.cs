@@ -1,0 +1,10 @@
+namespace TimeKeeper.Agent
+{
+    /// <summary>
+    /// Lets background code hide a window without knowing its form type.
+    /// </summary>
+    public interface IControls
+    {
+        void HideForm();
+    }
+}
