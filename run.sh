@@ -52,7 +52,7 @@ case "${1:-test}" in
         if [ -n "${DISPLAY:-}" ]; then
             bash -c "$agent"
         else
-            xvfb-run -n 99 -s "-screen 0 1280x800x24" bash -c "trayer --edge top --align right --widthtype pixel --width 100 --height 32 & $agent"
+            xvfb-run -n 99 -s "-screen 0 1280x800x24 -ac" bash -c "trayer --edge top --align right --widthtype pixel --width 100 --height 32 & $agent"
         fi
         ;;
 esac
