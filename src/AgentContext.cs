@@ -833,11 +833,12 @@ namespace TimeKeeper.Agent
             // online으로 전환시 조회주기를 5분으로 수정.
             LogManager.GetCurrentClassLogger().Trace("SetOnlineMode : 서버 조회 주기 5분으로 변경");
             // Restores the normal interval and signals, as in SetOfflineMode. m_isOnlineMode
-            // becomes true only after this step.
+            // becomes true only after this step, and the menu is then rebuilt as the online one.
             GlobalParam.GetInstance().userInfo.heartbeat_interval = GlobalParam.GetInstance().userInfo.default_interval;
             GlobalParam.GetInstance().userInfo.sleepSignal.Set();
 
             m_isOnlineMode = true;
+            MakeMenu();
         }
 
         /// <summary>
@@ -1062,30 +1063,38 @@ namespace TimeKeeper.Agent
         /// </summary>
         private void UpdateAgent(object sender, EventArgs e)
         {
-            if (!HasNewAgentVersion())
+            // A bad answer or a denied Kill is logged, as in SetOnlineMode.
+            try
             {
-                Thread newThread = new Thread(new ThreadStart(() =>
+                if (!HasNewAgentVersion())
                 {
-                    MessageBox.Show(LanguageManager.GetString("context_Msg_UpdatedVersion"));
+                    Thread newThread = new Thread(new ThreadStart(() =>
+                    {
+                        MessageBox.Show(LanguageManager.GetString("context_Msg_UpdatedVersion"));
+                        return;
+                    }));
+                    newThread.IsBackground = true;
+                    newThread.Start();
                     return;
-                }));
-                newThread.IsBackground = true;
-                newThread.Start();
-                return;
-            }            
+                }
 
-            Process[] processes = Process.GetProcessesByName("NMU");
-            if (processes.Length != 0)
+                Process[] processes = Process.GetProcessesByName("NMU");
+                if (processes.Length != 0)
+                {
+                    foreach (Process p in processes)
+                    {
+                        p.Kill();
+                    }
+                    processes = Process.GetProcessesByName("NMU");
+                    if (processes.Length == 0)
+                    {
+                        LogManager.GetCurrentClassLogger().Trace("UpdateAgent : NMU 종료 성공");
+                    }
+                }
+            }
+            catch (Exception ex)
             {
-                foreach (Process p in processes)
-                {
-                    p.Kill();
-                }
-                processes = Process.GetProcessesByName("NMU");
-                if (processes.Length == 0)
-                {
-                    LogManager.GetCurrentClassLogger().Trace("UpdateAgent : NMU 종료 성공");
-                }
+                CommonHelper.SetErrorMessage(ex.StackTrace, ex.Message);
             }
         }
 

@@ -56,6 +56,7 @@ namespace TimeKeeper.Agent
                 GetChildDeptNo(m_target_dept_no);
 
                 DisplayUserWorkTime(GlobalParam.GetInstance().userInfo.current_time, m_target_dept_no);
+                m_isFirstDisplay = false;
             }
             this.Show();
         }

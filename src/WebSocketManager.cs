@@ -19,8 +19,8 @@ namespace TimeKeeper.Agent
         private WebSocket m_webSocket;
         public WebSocket webSocket
         {
-            // Calls Open whenever the socket is missing or not Open. WebSocket4Net connects
-            // asynchronously, so the returned socket may still be connecting. It is null when Open
+            // Calls Open whenever the socket is missing or not Open; Open keeps one that is still
+            // connecting, so the returned socket may still be connecting. It is null when Open
             // returned before creating one.
             get
             {
@@ -50,7 +50,8 @@ namespace TimeKeeper.Agent
 
             try
             {
-                if (m_webSocket != null && m_webSocket.State == WebSocketState.Open)
+                // A socket that is still connecting is kept, so no second one is opened beside it.
+                if (m_webSocket != null && (m_webSocket.State == WebSocketState.Open || m_webSocket.State == WebSocketState.Connecting))
                 {
                     return;
                 }
@@ -123,8 +124,13 @@ namespace TimeKeeper.Agent
             NLog.LogManager.GetCurrentClassLogger().Info("Websocket_Error : " + e.Exception.Message);
             try
             {
-                // Drops the failed socket so the next webSocket access builds a new one.
+                // Drops the failed socket so the next webSocket access builds a new one. An error
+                // of an earlier, abandoned socket leaves the current one alone.
                 // Websocket_Closed only logs and never reconnects.
+                if (sender != m_webSocket)
+                {
+                    return;
+                }
                 if (m_webSocket != null)
                 {
                     m_webSocket.Close();

@@ -31,6 +31,9 @@ namespace TimeKeeper.Agent.Tests
             Call(form, "calendarControl_DateSelected", null, new DateRangeEventArgs(monday.AddDays(6), monday.AddDays(6)));
             Equal("", list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "이사원").SubItems[3].Text, "no start on a holiday");
             form.Hide();
+            Item("context_DisplayUserWorkTimeListForm").PerformClick();
+            Equal(2, list.Items.Count, "showing it again keeps the chosen department");
+            form.Hide();
         }
 
         public static void LanguageChangeRebuildsTheMenuOnlyWhenTheServerAccepts()

@@ -28,11 +28,23 @@ namespace TimeKeeper.Agent.Tests
             Item("context_UpdatePolicy").PerformClick();
             Until(() => Item("context_DisplayUserForm") != null, "online menu again");
             Equal(Info.default_interval, Info.heartbeat_interval, "online interval");
+
+            Context.SetOfflineMode();
+            Context.SetOnlineMode();
+            Check(Item("context_DisplayUserForm") != null, "online menu from the switch itself");
         }
 
         public static void ServerPushShowsAMessageBox()
         {
             Until(() => Get(WebSocketManager.shared, "m_webSocket") is WebSocket socket && socket.State == WebSocketState.Open, "push channel open");
+            var closed = (WebSocket)Get(WebSocketManager.shared, "m_webSocket");
+            closed.Close();
+            Until(() => closed.State == WebSocketState.Closed, "push channel closed");
+            WebSocketManager.shared.Open();
+            object connecting = Get(WebSocketManager.shared, "m_webSocket");
+            WebSocketManager.shared.Open();
+            Check(Get(WebSocketManager.shared, "m_webSocket") == connecting, "a connecting socket is kept");
+            Until(() => ((WebSocket)connecting).State == WebSocketState.Open, "push channel open again");
             Equal("회의실이 변경되었습니다.", Boxes(() => Post("/Push", "user_no=7&message=회의실이 변경되었습니다.")).Single(), "pushed message");
         }
 
