@@ -25,11 +25,12 @@ namespace TimeKeeper.Agent
                 Logger logger = NLog.LogManager.GetCurrentClassLogger();
                 logger.Trace($"Timer 생성 : {timer_name}\t{interval_seconds}초\t반복:{isRepeat}");
                 System.Timers.Timer timer = new System.Timers.Timer();
-                // An existing name keeps its timer and the new Timer is dropped. The settings
-                // below replace its interval and repeat mode.
+                // An existing name gets the new Timer, and the old one is disposed with its
+                // callback, so each tick calls only the new callback.
                 if (m_timer_container.ContainsKey(timer_name))
                 {
-                    timer = m_timer_container[timer_name];
+                    m_timer_container[timer_name].Dispose();
+                    m_timer_container[timer_name] = timer;
                 }
                 else
                 {
@@ -75,9 +76,10 @@ namespace TimeKeeper.Agent
                     return false;
                 }
 
-                // The timer is stopped but not disposed. An Elapsed call already queued can still
+                // The timer is stopped and disposed. An Elapsed call already queued can still
                 // run after removal.
                 m_timer_container[timer_name].Stop();
+                m_timer_container[timer_name].Dispose();
                 m_timer_container.Remove(timer_name);
                 Logger logger = NLog.LogManager.GetCurrentClassLogger();
                 logger.Trace($"Timer 종료 : {timer_name}");

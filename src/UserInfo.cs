@@ -636,7 +636,8 @@ namespace TimeKeeper.Agent
                 }
 
                 // "00:00:00" on either side means no rest time is set for the user; that case
-                // falls back to yesterday's rest times below. In an overnight schedule (start
+                // falls back to yesterday's rest times below, when the answer has them (else
+                // the rest times stay as they were). In an overnight schedule (start
                 // later than end), any rest time earlier than the start hour is put on the next
                 // day. For example, start 22:00, end 06:00 and rest 02:00–03:00 give both rest
                 // times on work_date_start + 1 day, while rest 23:00–23:30 stays on
@@ -675,7 +676,7 @@ namespace TimeKeeper.Agent
                         this.rest_end_time = new DateTime(work_date_start.Year, work_date_start.Month, work_date_start.Day, rest_end_time_.Hours, rest_end_time_.Minutes, 0);
                     }
                 }
-                else
+                else if (data["yesterday_rest_start_time"] != null && data["yesterday_rest_end_time"] != null)
                 {
                     // rest_start_time, rest_end_time user 값이 없는 경우 전일 휴게시간 기준으로 세팅
                     TimeSpan rest_start_time_ = TimeSpan.Parse((string)data["yesterday_rest_start_time"]);

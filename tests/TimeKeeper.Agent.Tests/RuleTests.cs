@@ -49,6 +49,10 @@ namespace TimeKeeper.Agent.Tests
 
             info = At(Today.AddHours(10), "09:00:00", "18:00:00", new { rest_start_time = "00:00:00", yesterday_rest_start_time = "12:30:00", yesterday_rest_end_time = "13:30:00" });
             Equal(Today.AddHours(12.5), info.rest_start_time, "no rest set: yesterday's rest");
+
+            info = new UserInfo();
+            info.SetUserInfo(JObject.FromObject(new { work_date = Today, start_time = "09:00:00", end_time = "18:00:00", currentTime = Today.AddHours(10), work_prepare_time_min = 30 }), false);
+            Equal(Today.AddHours(8.5), info.work_date_prepare, "no rest at all: later fields still set");
         }
 
         public static void WorkTimeTypeFollowsWindowsAndApprovals()
@@ -147,9 +151,11 @@ namespace TimeKeeper.Agent.Tests
             TimerHelper timers = TimerHelper.GetInstance();
             Check(timers.MakeTimer("test", 0, false, (s, e) => fired++), "created");
             Until(() => fired == 1, "one-shot timer fired");
-            System.Timers.Timer first = timers.GetTimer("test");
-            Check(timers.MakeTimer("test", 30, true, (s, e) => { }), "replaced");
-            Check(timers.GetTimer("test") == first && first.Interval == 30000 && first.AutoReset, "same timer, new settings");
+            Check(timers.MakeTimer("test", 0, false, (s, e) => fired++), "replaced");
+            Until(() => fired >= 2, "replaced timer fired");
+            Pump(0.2);
+            Equal(2, fired, "one call a tick");
+            Check(timers.MakeTimer("test", 30, true, (s, e) => { }) && timers.GetTimer("test").Interval == 30000 && timers.GetTimer("test").AutoReset, "new settings");
             Check(timers.DeleteTimer("test") && timers.GetTimer("test") == null && !timers.DeleteTimer("test"), "deleted once");
             Check(!timers.MakeTimer("negative", -1, false, (s, e) => { }), "negative interval refused");
         }
