@@ -351,6 +351,12 @@ namespace TimeKeeper.Agent
                         param["postData"] = strPostData.ToString();
 
                         string result = CommonHelper.RequestWebPage(param);
+                        // A request the server did not cancel keeps its row, and no success is shown.
+                        if (string.IsNullOrEmpty(result) || JObject.Parse(result)["code"].Value<int>() != 0)
+                        {
+                            MessageBox.Show(LanguageManager.GetString("context_Msg_TryLater"));
+                            return;
+                        }
                         lv_approval_list.Items.Remove(item);
                     }
                     MessageBox.Show(LanguageManager.GetString("flexibleUserForm_Msg_CompleteRequestCancel"));

@@ -65,6 +65,7 @@ namespace TimeKeeper.Agent
                 if (keyhive != null && keyhive.GetValueNames().Length > 0) {
                     islogin = true;
                 }
+                keyhive?.Dispose();
                 int numberKey = GlobalParam.GetInstance().userInfo.current_time.Year +
                 GlobalParam.GetInstance().userInfo.current_time.Month +
                 GlobalParam.GetInstance().userInfo.current_time.Day +
@@ -185,7 +186,7 @@ namespace TimeKeeper.Agent
                     // 시리얼키
                 using (var ms_s = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\BelviVo\\TimeKeeper.Agent", true))
                 {
-                    var keyList = ms_s.GetValueNames();
+                    var keyList = ms_s == null ? new string[0] : ms_s.GetValueNames();
                     if (keyList.Length > 0)
                     {
                         foreach (var key_value in keyList)

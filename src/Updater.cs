@@ -93,6 +93,7 @@ namespace TimeKeeper.Agent
                         myProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         myProcess.Start();
                         myProcess.WaitForInputIdle();
+                        myProcess.Dispose();
                         NLog.LogManager.GetCurrentClassLogger().Trace("Updater 파일 실행");
                         Thread.Sleep(3000);      
                     }

@@ -235,7 +235,7 @@ namespace TimeKeeper.Agent {
                         strApprovalType = LanguageManager.GetString("userForm_RequstTypeShiftWork");
                     }
                     else if (approval_type == "autonomous") {
-                        strApprovalType = LanguageManager.GetString("userForm_RequstTypeShiftWork");
+                        strApprovalType = LanguageManager.GetString("userForm_RequstTypeAutonomousWork");
                     }
                     else {
                         // Types not listed above are skipped before any sub-item is added, so they
@@ -329,6 +329,11 @@ namespace TimeKeeper.Agent {
                     postData["postData"] = requestPostData.ToString();
 
                     string webResponse = CommonHelper.RequestWebPage(postData);
+                    // A request the server did not cancel keeps its row, and no success is shown.
+                    if (string.IsNullOrEmpty(webResponse) || JObject.Parse(webResponse)["code"].Value<int>() != 0) {
+                        MessageBox.Show(LanguageManager.GetString("context_Msg_TryLater"));
+                        return;
+                    }
                     lv_approval_list.Items.Remove(lvItem);
                 }
 
