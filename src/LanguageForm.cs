@@ -37,7 +37,7 @@ namespace TimeKeeper.Agent
         {
             try
             {
-                NLog.LogManager.GetCurrentClassLogger().Trace(string.Format("LanguageForm Display"));
+                NLog.LogManager.GetCurrentClassLogger().Trace("LanguageForm Display");
 
                 // Texts and images are reloaded only when the language changed since the last
                 // build.

@@ -39,7 +39,7 @@ namespace TimeKeeper.Agent
         {
             try
             {
-                NLog.LogManager.GetCurrentClassLogger().Trace(string.Format("LoginForm bt_login_Click"));
+                NLog.LogManager.GetCurrentClassLogger().Trace("LoginForm bt_login_Click");
 
                 // Checked before any request is built, so nothing is sent while the machine
                 // reports no connection.
@@ -136,7 +136,7 @@ namespace TimeKeeper.Agent
                         // failure is only logged, and the writes are still attempted.
                         if (!NMServiceHelper.shared.service.SetRegistryProtection("unlock"))
                         {
-                            NLog.LogManager.GetCurrentClassLogger().Trace(string.Format("Login_Click - prT 레지스트리 보호 종료 실패"));
+                            NLog.LogManager.GetCurrentClassLogger().Trace("Login_Click - prT 레지스트리 보호 종료 실패");
                         }
                     }
                     catch

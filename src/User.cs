@@ -109,7 +109,7 @@ namespace TimeKeeper.Agent {
                 lb_approval_end_time.Text = string.Empty;
 
                 Dictionary<string, object> postData = new Dictionary<string, object>();
-                postData["url"] = ConfigurationManager.AppSettings["url"] + "/Handler"; ;
+                postData["url"] = ConfigurationManager.AppSettings["url"] + "/Handler";
 
                 StringBuilder requestPostData = new StringBuilder();
                 requestPostData.Append("cmd=AgentUserInfo");

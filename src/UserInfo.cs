@@ -487,7 +487,7 @@ namespace TimeKeeper.Agent
                     // PC reads 10:00:00, the gap is 30 and current_time runs 30 s ahead of
                     // DateTime.Now until the next response. lastMoveDate is seeded from the first
                     // server time only; later responses leave it alone.
-                    this.server_current_time_gap = ((TimeSpan)(this.server_current_time - DateTime.Now)).TotalSeconds;
+                    this.server_current_time_gap = (this.server_current_time - DateTime.Now).TotalSeconds;
 
                     if(this.lastMoveDate == DateTime.MinValue)
                     {
@@ -1109,7 +1109,7 @@ namespace TimeKeeper.Agent
                     // 14th 18:00 is 13 days 9 h, giving 14 days, and the loop also visits 14
                     // dates. With the end at the 14th 00:00 both give 13. Negative spans are
                     // clamped to 0 below.
-                    this.total_selective_days = (int)this.selective_work_end_time.Subtract(this.selective_work_start_time).Days + 1;
+                    this.total_selective_days = this.selective_work_end_time.Subtract(this.selective_work_start_time).Days + 1;
 
                     if (total_selective_days < 0)
                     {

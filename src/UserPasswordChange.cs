@@ -19,7 +19,7 @@ namespace TimeKeeper.Agent
     public class UserPasswordChange : Form, IControls
     {
         private AgentContext m_agentContext = null;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private TextBox tb_new_password;
         private PictureBox pb_passwordchange_approval;
         private TextBox tb_current_password;
@@ -66,27 +66,27 @@ namespace TimeKeeper.Agent
                 // and " abc" matches "abc".
                 if (string.IsNullOrEmpty(this.tb_current_password.Text.Trim()))
                 {
-                    int num1 = (int)MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputOldPW"));
+                    MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputOldPW"));
                     this.tb_current_password.Focus();
                 }
                 else if (string.IsNullOrEmpty(this.tb_new_password.Text.Trim()))
                 {
-                    int num1 = (int)MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputNewPW"));
+                    MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputNewPW"));
                     this.tb_new_password.Focus();
                 }
                 else if (string.IsNullOrEmpty(this.tb_check_password.Text.Trim()))
                 {
-                    int num1 = (int)MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputNewPWCheck"));
+                    MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputNewPWCheck"));
                     this.tb_check_password.Focus();
                 }
                 else if (!this.tb_new_password.Text.Trim().Equals(this.tb_check_password.Text.Trim()))
                 {
-                    int num = (int)MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputNewPWSame"));
+                    MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_InputNewPWSame"));
                     this.tb_check_password.Focus();
                 }
                 else if (this.tb_current_password.Text.Trim().Equals(this.tb_new_password.Text.Trim()))
                 {
-                    int num1 = (int)MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_SameOldAndNewPW"));
+                    MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_SameOldAndNewPW"));
                     this.tb_new_password.Focus();
                 }
                 else
@@ -160,15 +160,15 @@ namespace TimeKeeper.Agent
                             // returns and the form hides without waiting for the box to be
                             // dismissed. DefaultDesktopOnly lets a box show without an owner
                             // window on that thread.
-                            new Thread((ThreadStart)(() => MessageBox.Show(message, LanguageManager.GetString("userPWChangeForm_Msg_ChangeFailure"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly))) { IsBackground = true }.Start();
+                            new Thread(() => MessageBox.Show(message, LanguageManager.GetString("userPWChangeForm_Msg_ChangeFailure"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly)) { IsBackground = true }.Start();
                         }
                         else
                         {
-                            new Thread((ThreadStart)(() => MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_PWChangeFailure"), LanguageManager.GetString("userPWChangeForm_Msg_ChangeFailure"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly))) { IsBackground = true }.Start();
+                            new Thread(() => MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_PWChangeFailure"), LanguageManager.GetString("userPWChangeForm_Msg_ChangeFailure"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly)) { IsBackground = true }.Start();
                         }
                         return;
                     }
-                    new Thread((ThreadStart)(() => MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_PWChangeComplete"), LanguageManager.GetString("userPWChangeForm_Msg_SuccessChange"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly))) { IsBackground = true }.Start();
+                    new Thread(() => MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_PWChangeComplete"), LanguageManager.GetString("userPWChangeForm_Msg_SuccessChange"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly)) { IsBackground = true }.Start();
                     this.Hide();
                 }
             }
@@ -198,7 +198,7 @@ namespace TimeKeeper.Agent
             e.Handled = true;
             // The approval handler does not read its arguments, so null is passed. Setting Handled
             // stops the Enter key from being processed further.
-            this.pb_passwordchange_approval_Click((object)null, (EventArgs)null);
+            this.pb_passwordchange_approval_Click(null, null);
         }
 
         private void tb_new_password_KeyDown(object sender, KeyEventArgs e)
@@ -206,7 +206,7 @@ namespace TimeKeeper.Agent
             if (e.KeyCode != Keys.Return || !this.tb_new_password.Focused)
                 return;
             e.Handled = true;
-            this.pb_passwordchange_approval_Click((object)null, (EventArgs)null);
+            this.pb_passwordchange_approval_Click(null, null);
         }
 
         private void tb_check_password_KeyDown(object sender, KeyEventArgs e)
@@ -214,7 +214,7 @@ namespace TimeKeeper.Agent
             if (e.KeyCode != Keys.Return || !this.tb_check_password.Focused)
                 return;
             e.Handled = true;
-            this.pb_passwordchange_approval_Click((object)null, (EventArgs)null);
+            this.pb_passwordchange_approval_Click(null, null);
         }
 
         private void pb_passwordchange_cancel_Click(object sender, EventArgs e)
@@ -243,7 +243,7 @@ namespace TimeKeeper.Agent
                 this.pb_passwordchange_cancel.Image = LanguageManager.GetImage("userPWChangeForm_img_change_cancel");
                 // Korean text boxes are 17 pixels high instead of the 19 set in
                 // InitializeComponent, at the same positions.
-                if (LanguageManager.language_code == LanguageManager.GetEnumDescription((Enum)LanguageManager.eLanguageType.Korean))
+                if (LanguageManager.language_code == LanguageManager.GetEnumDescription(LanguageManager.eLanguageType.Korean))
                 {
                     this.tb_current_password.Size = new System.Drawing.Size(135, 17);
                     this.tb_new_password.Size = new System.Drawing.Size(135, 17);
@@ -293,7 +293,7 @@ namespace TimeKeeper.Agent
             this.tb_new_password.TabIndex = 5;
             this.tb_new_password.KeyDown += new KeyEventHandler(this.tb_new_password_KeyDown);
             this.pb_passwordchange_approval.BackColor = Color.Transparent;
-            this.pb_passwordchange_approval.Image = (Image)Properties.Resources.bt_passwordchange_approval;
+            this.pb_passwordchange_approval.Image = Properties.Resources.bt_passwordchange_approval;
             this.pb_passwordchange_approval.Location = new Point(12, 156);
             this.pb_passwordchange_approval.Margin = new Padding(3, 2, 3, 2);
             this.pb_passwordchange_approval.Name = "pb_passwordchange_approval";
@@ -321,7 +321,7 @@ namespace TimeKeeper.Agent
             this.tb_check_password.TabIndex = 6;
             this.tb_check_password.KeyDown += new KeyEventHandler(this.tb_check_password_KeyDown);
             this.pb_passwordchange_cancel.BackColor = Color.Transparent;
-            this.pb_passwordchange_cancel.Image = (Image)Properties.Resources.bt_passwordchange_cancel;
+            this.pb_passwordchange_cancel.Image = Properties.Resources.bt_passwordchange_cancel;
             this.pb_passwordchange_cancel.Location = new Point(126, 156);
             this.pb_passwordchange_cancel.Margin = new Padding(3, 2, 3, 2);
             this.pb_passwordchange_cancel.Name = "pb_passwordchange_cancel";
@@ -331,14 +331,14 @@ namespace TimeKeeper.Agent
             this.pb_passwordchange_cancel.TabStop = false;
             this.pb_passwordchange_cancel.Click += new EventHandler(this.pb_passwordchange_cancel_Click);
             this.AutoScaleMode = AutoScaleMode.None;
-            this.BackgroundImage = (Image)Properties.Resources.passwordchangeForm;
+            this.BackgroundImage = Properties.Resources.passwordchangeForm;
             this.BackgroundImageLayout = ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(256, 189);
-            this.Controls.Add((Control)this.tb_current_password);
-            this.Controls.Add((Control)this.tb_new_password);
-            this.Controls.Add((Control)this.tb_check_password);
-            this.Controls.Add((Control)this.pb_passwordchange_approval);
-            this.Controls.Add((Control)this.pb_passwordchange_cancel);
+            this.Controls.Add(this.tb_current_password);
+            this.Controls.Add(this.tb_new_password);
+            this.Controls.Add(this.tb_check_password);
+            this.Controls.Add(this.pb_passwordchange_approval);
+            this.Controls.Add(this.pb_passwordchange_cancel);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.Margin = new Padding(3, 2, 3, 2);

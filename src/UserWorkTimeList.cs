@@ -94,7 +94,7 @@ namespace TimeKeeper.Agent
             }
 
             JObject json_result = JObject.Parse(result);
-            int result_code = Convert.ToInt32(json_result["code"].Value<int>());
+            int result_code = json_result["code"].Value<int>();
             if (result_code != 0)
             {
                 GlobalParam.GetInstance().agentContext.SetOfflineMode();
@@ -139,7 +139,7 @@ namespace TimeKeeper.Agent
                 }
 
                 JObject json_result = JObject.Parse(result);
-                int result_code = Convert.ToInt32(json_result["code"].Value<int>());
+                int result_code = json_result["code"].Value<int>();
                 if (result_code != 0)
                 {
                     GlobalParam.GetInstance().agentContext.SetOfflineMode();
@@ -228,14 +228,13 @@ namespace TimeKeeper.Agent
                 }
 
                 JObject json_result = JObject.Parse(result);
-                int result_code = Convert.ToInt32(json_result["code"].Value<int>());
+                int result_code = json_result["code"].Value<int>();
                 if (result_code != 0)
                 {
                     GlobalParam.GetInstance().agentContext.SetOfflineMode();
                     return;
                 }
 
-                child_dept_no_list = new JArray();
                 child_dept_no_list = json_result["items"].Value<JArray>();
             }
             catch (Exception ex)

@@ -136,7 +136,7 @@ namespace TimeKeeper.Agent
                     string video_meeting_no = paramObj["video_meeting_no"].Value<string>();
                     string ssokey = "YOUR_SSO_KEY";
                     string sso_token = CommonHelper.Encrypt(
-                        GlobalParam.GetInstance().userInfo.company_no + "|" + GlobalParam.GetInstance().userInfo.user_id + "|" + GlobalParam.GetInstance().userInfo.current_time.ToString("yyyy-MM-dd HH:mm:ss") + string.Format("|VideoMeeting"),
+                        GlobalParam.GetInstance().userInfo.company_no + "|" + GlobalParam.GetInstance().userInfo.user_id + "|" + GlobalParam.GetInstance().userInfo.current_time.ToString("yyyy-MM-dd HH:mm:ss") + "|VideoMeeting",
                         ssokey);
 
                     System.Diagnostics.Process.Start(
