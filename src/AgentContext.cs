@@ -683,23 +683,23 @@ namespace TimeKeeper.Agent
 
                 
 
-                var option2Item = new MenuItem(LanguageManager.GetString("context_option"));
-                m_trayIcon.ContextMenu.MenuItems.Add(option2Item);
+                var optionItem = new MenuItem(LanguageManager.GetString("context_option"));
+                m_trayIcon.ContextMenu.MenuItems.Add(optionItem);
 
 
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_display_webpage_yn == "Y")
                 {
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayWebPage"), DisplayWebPage));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayWebPage"), DisplayWebPage));
                 }
 
                 if (GlobalParam.GetInstance().userInfo.exclude_over_time_YN == "Y" && GlobalParam.GetInstance().userInfo.agent_on_off_display_over_time_exclude_type_yn == "Y")
                 {
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayOverTimeExcludeType"), DisplayOverTimeExcludeType));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayOverTimeExcludeType"), DisplayOverTimeExcludeType));
                 }
 
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_display_error_report_form_yn == "Y")
                 {
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayErrorReportFrom"), DisplayErrorReportFrom));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayErrorReportFrom"), DisplayErrorReportFrom));
                 }
 
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_display_pc_auth_form_yn == "Y")
@@ -708,23 +708,23 @@ namespace TimeKeeper.Agent
                     // null included, opens the list instead.
                     if (GlobalParam.GetInstance().userInfo.remote_pc_YN == "N")
                     {
-                        option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayPassPCAuth"), PassAuthPC));
+                        optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayPassPCAuth"), PassAuthPC));
                     }
                     else
                     {
-                        option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayPassPCAuthList"), PassAuthPCList));
+                        optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayPassPCAuthList"), PassAuthPCList));
                     }
                 }
 
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_display_user_password_change_form_yn == "Y")
                 {
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayUserPasswordChangeForm"), DisplayUserPasswordChangeForm));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayUserPasswordChangeForm"), DisplayUserPasswordChangeForm));
                 }
 
 
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_display_language_form_yn == "Y")
                 {
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayLanguageForm"), DisplayLanguageForm));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayLanguageForm"), DisplayLanguageForm));
                 }
                 
 
@@ -734,19 +734,19 @@ namespace TimeKeeper.Agent
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_agent_version_yn == "Y")
                 {
                     // The version and a closing parenthesis are appended to the localized text.
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_AgentVersion") + now_Agent_Version + ")", UpdateAgent));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_AgentVersion") + now_Agent_Version + ")", UpdateAgent));
                 }
 
                 // Uninstall and policy sync come last in the options submenu, as in the offline
                 // menu.
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_display_remove_program_form_yn == "Y")
                 {
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayRemoveProgramForm"), DisplayRemoveProgramForm));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_DisplayRemoveProgramForm"), DisplayRemoveProgramForm));
                 }
 
                 if (GlobalParam.GetInstance().userInfo.agent_on_off_update_policy_yn == "Y")
                 {
-                    option2Item.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_UpdatePolicy"), UpdatePolicy));
+                    optionItem.MenuItems.Add(new MenuItem(LanguageManager.GetString("context_UpdatePolicy"), UpdatePolicy));
                 }
                 #endregion
             }
@@ -1103,12 +1103,12 @@ namespace TimeKeeper.Agent
         {
             try
             {
-                string tempKey = "<SSO_CIPHER_KEY>";
+                string ssoKey = "<SSO_CIPHER_KEY>";
                 // The SSO payload is company_no|user_id|current_time|"userMain", encrypted before
                 // it leaves the agent.
                 string ssoValue = CommonHelper.Encrypt(string.Format("{0}|{1}|{2}|{3}", GlobalParam.GetInstance().userInfo.company_no,
                     GlobalParam.GetInstance().userInfo.user_id,
-                    GlobalParam.GetInstance().userInfo.current_time.ToString("yyyy-MM-dd HH:mm:ss"), "userMain"), tempKey);
+                    GlobalParam.GetInstance().userInfo.current_time.ToString("yyyy-MM-dd HH:mm:ss"), "userMain"), ssoKey);
                 // UrlEncode keeps characters of the encrypted value from splitting the SSO_KEY
                 // query parameter. Process.Start with a URL hands it to the default browser.
                 Process.Start(new ProcessStartInfo(GlobalParam.GetInstance().userInfo.target_site_url + "/User/Main?SSO_KEY="

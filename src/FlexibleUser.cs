@@ -137,36 +137,36 @@ namespace TimeKeeper.Agent
                 m_agentContext.MakeMenu();
 
                 // Only reached once the user-info request has succeeded.
-                Dictionary<string, object> param1 = new Dictionary<string, object>();
-                param1["url"] = ConfigurationManager.AppSettings["url"] + "/Handler";
+                Dictionary<string, object> overTimeParam = new Dictionary<string, object>();
+                overTimeParam["url"] = ConfigurationManager.AppSettings["url"] + "/Handler";
 
-                StringBuilder strPostData1 = new StringBuilder();
-                strPostData1.Append("cmd=GetOverTime");
-                strPostData1.Append("&user_no=" + GlobalParam.GetInstance().userInfo.user_no);
-                strPostData1.Append("&computer_no=" + GlobalParam.GetInstance().userInfo.computer_no);
-                param1["postData"] = strPostData1.ToString();
+                StringBuilder overTimePostData = new StringBuilder();
+                overTimePostData.Append("cmd=GetOverTime");
+                overTimePostData.Append("&user_no=" + GlobalParam.GetInstance().userInfo.user_no);
+                overTimePostData.Append("&computer_no=" + GlobalParam.GetInstance().userInfo.computer_no);
+                overTimeParam["postData"] = overTimePostData.ToString();
 
-                string result1 = CommonHelper.RequestWebPage(param1);
+                string overTimeResult = CommonHelper.RequestWebPage(overTimeParam);
 
-                if (string.IsNullOrEmpty(result1))
+                if (string.IsNullOrEmpty(overTimeResult))
                 {
                     m_agentContext.SetOfflineMode();
                     return false;
                 }
 
-                JObject serverInfo1 = JObject.Parse(result1);
-                if (serverInfo1["code"].Value<int>() != 0)
+                JObject overTimeInfo = JObject.Parse(overTimeResult);
+                if (overTimeInfo["code"].Value<int>() != 0)
                 {
                     //Logger - Level - Trace
 
-                    LogManager.GetCurrentClassLogger().Trace("SetOfflineMode - FlexibleUser - UpdateData() - param1");
+                    LogManager.GetCurrentClassLogger().Trace("SetOfflineMode - FlexibleUser - UpdateData() - overTimeParam");
 
                     m_agentContext.SetOfflineMode(); //서버에 등록되지 않은 User가 로긴했을 경우
                     return false;
                 }
 
                 // week_work_time is a count of seconds.
-                int total_time = serverInfo1["week_work_time"].Value<int>();
+                int total_time = overTimeInfo["week_work_time"].Value<int>();
 
                 TimeSpan span = new TimeSpan(0, 0, total_time);
                 // TotalHours is used instead of Hours so totals past a day are not wrapped. For
@@ -205,7 +205,7 @@ namespace TimeKeeper.Agent
                     // The sub-item order must match the column order: created, type, status,
                     // start, end, approver, memo, approval_no. The cancel handler reads the status
                     // text at index 2 and approval_no at index 7.
-                    ListViewItem aa = new ListViewItem(createdTime.ToString("yyyy-MM-dd HH:mm"));
+                    ListViewItem lvItem = new ListViewItem(createdTime.ToString("yyyy-MM-dd HH:mm"));
 
                     // Unknown approval types leave the cell empty.
                     string stype = string.Empty;
@@ -217,7 +217,7 @@ namespace TimeKeeper.Agent
                     {
                         stype = "이석시간신청";
                     }
-                    aa.SubItems.Add(stype);
+                    lvItem.SubItems.Add(stype);
 
                     // Unknown statuses leave the cell empty. Only "request" is mapped to "신청", the
                     // text the cancel handler checks for.
@@ -235,16 +235,16 @@ namespace TimeKeeper.Agent
                         sstatus = "거절";
                     }
 
-                    aa.SubItems.Add(sstatus);
-                    aa.SubItems.Add(start_time_.ToString("yyyy-MM-dd HH:mm"));
-                    aa.SubItems.Add(end_time_.ToString("yyyy-MM-dd HH:mm"));
-                    aa.SubItems.Add(accept_user_name);
-                    aa.SubItems.Add(memo);
+                    lvItem.SubItems.Add(sstatus);
+                    lvItem.SubItems.Add(start_time_.ToString("yyyy-MM-dd HH:mm"));
+                    lvItem.SubItems.Add(end_time_.ToString("yyyy-MM-dd HH:mm"));
+                    lvItem.SubItems.Add(accept_user_name);
+                    lvItem.SubItems.Add(memo);
                     // Goes into the zero-width last column, where the cancel handler reads the
                     // number it sends.
-                    aa.SubItems.Add(approval_no);
+                    lvItem.SubItems.Add(approval_no);
 
-                    this.lv_approval_list.Items.Add(aa);
+                    this.lv_approval_list.Items.Add(lvItem);
 
 
                     if (approvalType == "pc_use" && status == "accept")

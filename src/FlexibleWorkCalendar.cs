@@ -40,7 +40,7 @@ namespace TimeKeeper.Agent
                 }
 
                 //전송 데이타
-                string blockKey1 = "YOUR-32-CHARACTER-BLOCK-KEY-HERE";
+                string enCtKey = "YOUR-32-CHARACTER-BLOCK-KEY-HERE";
                 string enCtValue = string.Empty;
 
                 string company_no = CommonHelper.GetRegistry("company_no");
@@ -48,7 +48,7 @@ namespace TimeKeeper.Agent
                 // Local machine time, formatted as date, "T", then 24-hour time, with no zone.
                 string serverTime = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
 
-                enCtValue = CommonHelper.Encrypt3(company_no + "|" + user_no + "|" + serverTime, blockKey1);
+                enCtValue = CommonHelper.Encrypt3(company_no + "|" + user_no + "|" + serverTime, enCtKey);
                 // URL-encoded because the value travels as the enCt query parameter.
                 enCtValue = HttpUtility.UrlEncode(enCtValue);
 

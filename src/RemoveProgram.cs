@@ -184,14 +184,14 @@ namespace TimeKeeper.Agent
                 // 시작프로그램 삭제
                 using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(registryStartup, true))
                     // 시리얼키
-                using (var ms_s = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\BelviVo\\TimeKeeper.Agent", true))
+                using (var agentKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\BelviVo\\TimeKeeper.Agent", true))
                 {
-                    var keyList = ms_s == null ? new string[0] : ms_s.GetValueNames();
+                    var keyList = agentKey == null ? new string[0] : agentKey.GetValueNames();
                     if (keyList.Length > 0)
                     {
                         foreach (var key_value in keyList)
                         {
-                            ms_s.DeleteValue(key_value);
+                            agentKey.DeleteValue(key_value);
                         }
                     }
                     if (key != null)

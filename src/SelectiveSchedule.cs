@@ -49,7 +49,7 @@ namespace TimeKeeper.Agent
                 }
 
                 // 암호화
-                string alg = "YOUR_32_CHARACTER_ENCRYPTION_KEY";
+                string enCtKey = "YOUR_32_CHARACTER_ENCRYPTION_KEY";
                 string enCt = string.Empty;
                 string value = string.Empty;
 
@@ -59,7 +59,7 @@ namespace TimeKeeper.Agent
                 // The value is company number, user number and local time, joined by '|', for
                 // example "A|B|T".
                 value = company_no + "|" + user_no + "|" + encrypt_time;
-                enCt = CommonHelper.Encrypt3(value, alg);
+                enCt = CommonHelper.Encrypt3(value, enCtKey);
                 // The cipher text is URL-encoded so that reserved characters such as '+' or '='
                 // reach the page unchanged in the query string.
                 enCt = HttpUtility.UrlEncode(enCt);

@@ -2747,7 +2747,7 @@ namespace TimeKeeper.Agent
                 }
 
                 string[] postDataFile = System.IO.File.ReadAllLines(path);
-                StringBuilder stringBuilder = new StringBuilder();
+                StringBuilder failedPostData = new StringBuilder();
 
                 Dictionary<string, object> obj = new Dictionary<string, object>();
                 
@@ -2759,9 +2759,9 @@ namespace TimeKeeper.Agent
                 // Each non-empty line holds one post body that went through CommonHelper.Encrypt.
                 // Lines containing a NUL character are neither sent nor kept, so they disappear
                 // when the file is rewritten or deleted.
-                foreach (string promiseId in postDataFile)
+                foreach (string encryptedPostData in postDataFile)
                 {
-                    if (string.IsNullOrEmpty(promiseId))
+                    if (string.IsNullOrEmpty(encryptedPostData))
                     {
                         continue;
                     }
@@ -2769,25 +2769,25 @@ namespace TimeKeeper.Agent
                     obj["postData"] = string.Empty;
                     response = string.Empty;
 
-                    if (!promiseId.Contains("\0"))
+                    if (!encryptedPostData.Contains("\0"))
                     {
-                        obj["postData"] = CommonHelper.Decrypt(promiseId, "ENCRYPTION_KEY_PLACEHOLDER");
+                        obj["postData"] = CommonHelper.Decrypt(encryptedPostData, "ENCRYPTION_KEY_PLACEHOLDER");
                         response = CommonHelper.RequestWebPage(obj);
 
                         // 실패 - 추후 보관할 데이터
                         if (string.IsNullOrEmpty(response))
                         {
-                            if (string.IsNullOrEmpty(stringBuilder.ToString()))
+                            if (string.IsNullOrEmpty(failedPostData.ToString()))
                             {
-                                stringBuilder.Append(promiseId);
+                                failedPostData.Append(encryptedPostData);
                             }
                             else
                             {
-                                stringBuilder.Append(Environment.NewLine);
-                                stringBuilder.Append(promiseId);
+                                failedPostData.Append(Environment.NewLine);
+                                failedPostData.Append(encryptedPostData);
                             }
 
-                            NLog.LogManager.GetCurrentClassLogger().Trace("CheckPostDataFile : postData 전송 실패 webRequest, 내용 : " + promiseId);
+                            NLog.LogManager.GetCurrentClassLogger().Trace("CheckPostDataFile : postData 전송 실패 webRequest, 내용 : " + encryptedPostData);
 
                             continue;
                         }
@@ -2796,12 +2796,12 @@ namespace TimeKeeper.Agent
 
                         if ((int)result["code"] != 0)
                         {
-                            NLog.LogManager.GetCurrentClassLogger().Trace("CheckPostDataFile : postData 전송 실패 jObject, 내용 : " + promiseId);
+                            NLog.LogManager.GetCurrentClassLogger().Trace("CheckPostDataFile : postData 전송 실패 jObject, 내용 : " + encryptedPostData);
 
                             continue;
                         }
 
-                        NLog.LogManager.GetCurrentClassLogger().Trace("CheckPostDataFile : postData 전송 성공, 내용 : " + promiseId);
+                        NLog.LogManager.GetCurrentClassLogger().Trace("CheckPostDataFile : postData 전송 성공, 내용 : " + encryptedPostData);
 
 
                         // 서버 부하 줄이기 위해서 50 Millisec (0.05초) 대기
@@ -2811,9 +2811,9 @@ namespace TimeKeeper.Agent
 
                 // The file is rewritten with just the failed lines and false is returned. When
                 // every line went through or was dropped, the file is deleted.
-                if (!string.IsNullOrEmpty(stringBuilder.ToString()))
+                if (!string.IsNullOrEmpty(failedPostData.ToString()))
                 {
-                    this.CreatePostDataToFile(stringBuilder.ToString());
+                    this.CreatePostDataToFile(failedPostData.ToString());
 
                     return false;
                 }

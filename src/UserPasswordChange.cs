@@ -91,68 +91,68 @@ namespace TimeKeeper.Agent
                 }
                 else
                 {
-                    Dictionary<string, object> dictionary = new Dictionary<string, object>();
+                    Dictionary<string, object> checkParam = new Dictionary<string, object>();
 
-                    dictionary["url"] = ConfigurationManager.AppSettings["url"] + "/Handler";
-                    StringBuilder stringBuilder = new StringBuilder();
+                    checkParam["url"] = ConfigurationManager.AppSettings["url"] + "/Handler";
+                    StringBuilder checkPostData = new StringBuilder();
 
-                    stringBuilder.Append("cmd=GetUserWithPassword");
+                    checkPostData.Append("cmd=GetUserWithPassword");
 
-                    stringBuilder.Append(string.Format("&company_no={0}", GlobalParam.GetInstance().userInfo.company_no));
-                    stringBuilder.Append("&user_no=" + GlobalParam.GetInstance().userInfo.user_no);
+                    checkPostData.Append(string.Format("&company_no={0}", GlobalParam.GetInstance().userInfo.company_no));
+                    checkPostData.Append("&user_no=" + GlobalParam.GetInstance().userInfo.user_no);
                     // UrlEncode keeps '&' and '=' in a password from splitting the form fields.
                     // For example, "a&b=c" is sent as "a%26b%3dc".
-                    stringBuilder.Append("&password=" + HttpUtility.UrlEncode(tb_current_password.Text));
+                    checkPostData.Append("&password=" + HttpUtility.UrlEncode(tb_current_password.Text));
 
-                    dictionary["postData"] = stringBuilder.ToString();
+                    checkParam["postData"] = checkPostData.ToString();
 
                     // An empty or null reply switches the agent to offline mode and returns with
                     // no message. The dialog and its fields stay as they are.
-                    string resultJson = CommonHelper.RequestWebPage(dictionary);
+                    string checkResult = CommonHelper.RequestWebPage(checkParam);
 
-                    if (string.IsNullOrEmpty(resultJson))
+                    if (string.IsNullOrEmpty(checkResult))
                     {
                         GlobalParam.GetInstance().agentContext.SetOfflineMode();
                         return;
                     }
                     else
                     {
-                        JObject jObject_1 = JObject.Parse(resultJson);
+                        JObject checkJson = JObject.Parse(checkResult);
 
                         // SetUserPassword is only sent after this check returns code 0. Any other
                         // code counts as a wrong old password.
-                        if (jObject_1["code"].Value<int>() != 0)
+                        if (checkJson["code"].Value<int>() != 0)
                         {
                             MessageBox.Show(LanguageManager.GetString("userPWChangeForm_Msg_WrongPW"));
                             return;
                         }
                     }
 
-                    Dictionary<string, object> dictionary1 = new Dictionary<string, object>();
-                    dictionary1["url"] = ConfigurationManager.AppSettings["url"] + "/Handler";
-                    StringBuilder stringBuilder1 = new StringBuilder();
-                    stringBuilder1.Append("cmd=SetUserPassword");
-                    stringBuilder1.Append("&company_no=" + CommonHelper.GetRegistry("company_no"));
-                    stringBuilder1.Append("&user_no=" + CommonHelper.GetRegistry("user_no"));
+                    Dictionary<string, object> changeParam = new Dictionary<string, object>();
+                    changeParam["url"] = ConfigurationManager.AppSettings["url"] + "/Handler";
+                    StringBuilder changePostData = new StringBuilder();
+                    changePostData.Append("cmd=SetUserPassword");
+                    changePostData.Append("&company_no=" + CommonHelper.GetRegistry("company_no"));
+                    changePostData.Append("&user_no=" + CommonHelper.GetRegistry("user_no"));
                     // The new password is stored trimmed, matching the trimmed comparisons above.
-                    stringBuilder1.Append("&password=" + HttpUtility.UrlEncode(tb_new_password.Text.Trim()));
+                    changePostData.Append("&password=" + HttpUtility.UrlEncode(tb_new_password.Text.Trim()));
 
-                    dictionary1["postData"] = stringBuilder1.ToString();
-                    string resultJson1 = CommonHelper.RequestWebPage(dictionary1);
+                    changeParam["postData"] = changePostData.ToString();
+                    string changeResult = CommonHelper.RequestWebPage(changeParam);
 
-                    if (string.IsNullOrEmpty(resultJson1))
+                    if (string.IsNullOrEmpty(changeResult))
                     {
                         GlobalParam.GetInstance().agentContext.SetOfflineMode();
                         return;
                     }
 
-                    JObject jObject = JObject.Parse(resultJson1);
+                    JObject changeJson = JObject.Parse(changeResult);
 
-                    if (jObject["code"].Value<int>() != 0)
+                    if (changeJson["code"].Value<int>() != 0)
                     {
                         // A non-empty server message is shown as is. Otherwise the generic failure
                         // text is used.
-                        string message = jObject["message"].Value<string>();
+                        string message = changeJson["message"].Value<string>();
 
                         if (!string.IsNullOrEmpty(message))
                         {

@@ -65,13 +65,13 @@ namespace TimeKeeper.Agent
                 }
 
 
-                string chiper_word = "YOUR_32_CHARACTER_CIPHER_KEY_XXX";
+                string enCtKey = "YOUR_32_CHARACTER_CIPHER_KEY_XXX";
                 string encode_url_param = string.Empty;
                 string company_no = CommonHelper.GetRegistry("company_no");
                 string user_no = CommonHelper.GetRegistry("user_no");
                 string current_time = GlobalParam.GetInstance().userInfo.current_time.ToString("yyyy-MM-ddTHH:mm:ss");
 
-                encode_url_param = CommonHelper.Encrypt3(company_no + "|" + user_no + "|" + current_time, chiper_word);
+                encode_url_param = CommonHelper.Encrypt3(company_no + "|" + user_no + "|" + current_time, enCtKey);
                 encode_url_param = HttpUtility.UrlEncode(encode_url_param);
 
                 string url = string.Format(
@@ -134,10 +134,10 @@ namespace TimeKeeper.Agent
                     break;
                 case "EnterVideoMeeting":
                     string video_meeting_no = paramObj["video_meeting_no"].Value<string>();
-                    string ssokey = "YOUR_SSO_KEY";
+                    string ssoKey = "YOUR_SSO_KEY";
                     string sso_token = CommonHelper.Encrypt(
                         GlobalParam.GetInstance().userInfo.company_no + "|" + GlobalParam.GetInstance().userInfo.user_id + "|" + GlobalParam.GetInstance().userInfo.current_time.ToString("yyyy-MM-dd HH:mm:ss") + "|VideoMeeting",
-                        ssokey);
+                        ssoKey);
 
                     System.Diagnostics.Process.Start(
                         new System.Diagnostics.ProcessStartInfo(GlobalParam.GetInstance().userInfo.target_site_url + "/Meet?code=" + HttpUtility.UrlEncode(video_meeting_no) + "&SSO_KEY=" + HttpUtility.UrlEncode(sso_token)));
